@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace xamDataGridFixedRowsIssue
+{
+    public partial class App : Application
+    {
+    }
+}
